@@ -240,7 +240,8 @@ public class Eyes_Scene : MonoBehaviour {
 			StartCoroutine (Particle ());
 	}
 	/// <summary>
-	/// Slides both chart grids off and back with a bounce, then shows the chart check.
+	/// Slides both chart grids off and back with a bounce, then shows the chart check and unlocks
+	/// the lens buttons.
 	/// </summary>
 	IEnumerator Glass_Btn()
 	{
@@ -262,8 +263,18 @@ public class Eyes_Scene : MonoBehaviour {
 						"easetype", iTween.EaseType.easeInBounce, "islocal", true));
 		yield return new WaitForSeconds (2.7f);
 		GameObject.Find ("G_Check").GetComponent<SpriteRenderer> ().enabled = true;
+		for (int a = 1; a < 5; a++) {
+			GameObject.Find ("No_" + a).GetComponent<tk2dButton> ().enabled = true;
+		}
 		StartCoroutine (Particle ());
 	}
+	/// <summary>
+	/// The lens buttons No_1 to No_4 send their own names; each shows its lens.
+	/// </summary>
+	void No_1 () { StartCoroutine (Glass_Select (1)); }
+	void No_2 () { StartCoroutine (Glass_Select (2)); }
+	void No_3 () { StartCoroutine (Glass_Select (3)); }
+	void No_4 () { StartCoroutine (Glass_Select (4)); }
 	/// <summary>
 	/// Shows test glass n and hides the one shown before. Only n == 4 ends the test; other choices
 	/// just swap the lens.

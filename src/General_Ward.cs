@@ -45,8 +45,7 @@ public class General_Ward : MonoBehaviour
     }
 
     /// <summary>
-    /// Nothing here enables Heart_Btn, so the heart step has to be unlocked from outside this
-    /// method once the thermometer check is done.
+    /// Brings the thermometer in and, once it has arrived, unlocks the heart step.
     /// </summary>
     IEnumerator Thormameter_Btn()
     {
@@ -64,6 +63,8 @@ public class General_Ward : MonoBehaviour
         yield return new WaitForSeconds(0.3f);
         // Slides the thermometer in over 1.5 s; it is never moved back out in this method.
         iTween.MoveTo(GameObject.Find("Thomameter_Check"), iTween.Hash("x", 2.51f, "y", -2.52f, "time", 1.5, "easetype", iTween.EaseType.linear, "islocal", true));
+        yield return new WaitForSeconds(1.5f);
+		GameObject.Find("Heart_Btn").GetComponent<tk2dButton>().enabled = true;
 
 
     }

@@ -4,7 +4,8 @@ using ralsanix;
 
 /// <summary>
 /// Handles the leg bandage being dropped onto the leg pad, then plays the finishing animation,
-/// swaps the mouth sprites and enables the blue bandage button.
+/// swaps the mouth sprites and enables the blue bandage button. The head item on its pad unlocks
+/// the leg bandage, and the blue bandage on the hand brings Next_Btn in.
 /// </summary>
 public class Leg_Patti_Coll : MonoBehaviour
 {
@@ -25,8 +26,8 @@ public class Leg_Patti_Coll : MonoBehaviour
 		// Unity runs OnTriggerEnter as a coroutine when it returns IEnumerator, so this short wait
 		// delays the check without blocking the frame.
 		yield return new WaitForSeconds (0.1f);
-		// Only the "Leg_Bndg" object hitting "Leg_Patti" counts; any other pair of names does
-		// nothing.
+		// Each item counts only on its own pad: "Leg_Bndg" on "Leg_Patti", "Head_Btn" on
+		// "Head_Patti", "Blue_Bndg_d" on "Blue_Bandage"; any other pair of names does nothing.
 		if (this.gameObject.name == "Leg_Bndg" && col.gameObject.name == "Leg_Patti") {
 			GameObject.Find ("H_leg").GetComponent <SpriteRenderer> ().enabled = false;
 			// The collider is switched off and Drag is removed before the tween, so the bandage
@@ -49,6 +50,26 @@ public class Leg_Patti_Coll : MonoBehaviour
 			GameObject.Find ("H_Tu").GetComponent <SpriteRenderer> ().enabled = true;
 			GameObject.Find ("Blue_Btn").GetComponent <tk2dButton> ().enabled = true;
 			GameObject.Find ("Blue_Btn").GetComponent <BoxCollider> ().enabled = true;
+			StartCoroutine (Particle ());
+		}
+		if (this.gameObject.name == "Head_Btn" && col.gameObject.name == "Head_Patti") {
+			GameObject.Find ("H_head_patti").GetComponent <SpriteRenderer> ().enabled = false;
+			this.gameObject.GetComponent <BoxCollider> ().enabled = false;
+			Destroy (this.gameObject.GetComponent <Drag> ());
+			this.gameObject.GetComponent <SpriteRenderer> ().enabled = false;
+			col.gameObject.GetComponent <SpriteRenderer> ().enabled = true;
+			GameObject.Find ("H_Tu").GetComponent <SpriteRenderer> ().enabled = true;
+			GameObject.Find ("Leg_Btn").GetComponent <tk2dButton> ().enabled = true;
+			GameObject.Find ("Leg_Btn").GetComponent <BoxCollider> ().enabled = true;
+			StartCoroutine (Particle ());
+		}
+		if (this.gameObject.name == "Blue_Bndg_d" && col.gameObject.name == "Blue_Bandage") {
+			GameObject.Find ("H_hand").GetComponent <SpriteRenderer> ().enabled = false;
+			this.gameObject.GetComponent <BoxCollider> ().enabled = false;
+			Destroy (this.gameObject.GetComponent <Drag> ());
+			this.gameObject.GetComponent <SpriteRenderer> ().enabled = false;
+			col.gameObject.GetComponent <SpriteRenderer> ().enabled = true;
+			iTween.MoveTo (GameObject.Find ("Next_Btn"), iTween.Hash ("x", -4.02f, "y", -2.5f, "time", 3.6f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
 			StartCoroutine (Particle ());
 		}
 	}

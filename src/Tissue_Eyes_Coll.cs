@@ -5,10 +5,11 @@ using ralsanix;
 
 /// <summary>
 /// Counts tissue hits on spots tagged "1"; after six, retires the tissue, shows the next hint and
-/// unlocks the cupboard door button.
+/// unlocks the next step's button: the cupboard door in the eyes scene, the spoon in the ward.
 /// </summary>
 public class Tissue_Eyes_Coll : MonoBehaviour
 {
+    public string next_Btn = "CupBoard_Door";
 
     /// <summary>
     /// Hits on distinct spots so far; each spot's collider is disabled on hit, so one spot counts
@@ -63,7 +64,7 @@ public class Tissue_Eyes_Coll : MonoBehaviour
 
                 yield return new WaitForSeconds(1.5f);
                 StartCoroutine(Particle());
-                GameObject.Find("CupBoard_Door").GetComponent<tk2dButton>().enabled = true;
+                GameObject.Find(next_Btn).GetComponent<tk2dButton>().enabled = true;
                 GameObject.Find("H_I").GetComponent<SpriteRenderer>().enabled = true;
                 GameObject.Find("lip3_ch").GetComponent<SpriteRenderer>().enabled = true;
                 // Swaps the face sprites back, undoing the swap made on each hit.
