@@ -52,25 +52,21 @@ public class Leg_Patti_Coll : MonoBehaviour
 			GameObject.Find ("Blue_Btn").GetComponent <BoxCollider> ().enabled = true;
 			StartCoroutine (Particle ());
 		}
-		if (this.gameObject.name == "Head_Btn" && col.gameObject.name == "Head_Patti") {
-			GameObject.Find ("H_head_patti").GetComponent <SpriteRenderer> ().enabled = false;
+		if ((this.gameObject.name == "Head_Btn" && col.gameObject.name == "Head_Patti") || (this.gameObject.name == "Blue_Bndg_d" && col.gameObject.name == "Blue_Bandage")) {
 			this.gameObject.GetComponent <BoxCollider> ().enabled = false;
 			Destroy (this.gameObject.GetComponent <Drag> ());
 			this.gameObject.GetComponent <SpriteRenderer> ().enabled = false;
 			col.gameObject.GetComponent <SpriteRenderer> ().enabled = true;
-			GameObject.Find ("H_Tu").GetComponent <SpriteRenderer> ().enabled = true;
-			GameObject.Find ("Leg_Btn").GetComponent <tk2dButton> ().enabled = true;
-			GameObject.Find ("Leg_Btn").GetComponent <BoxCollider> ().enabled = true;
 			StartCoroutine (Particle ());
-		}
-		if (this.gameObject.name == "Blue_Bndg_d" && col.gameObject.name == "Blue_Bandage") {
-			GameObject.Find ("H_hand").GetComponent <SpriteRenderer> ().enabled = false;
-			this.gameObject.GetComponent <BoxCollider> ().enabled = false;
-			Destroy (this.gameObject.GetComponent <Drag> ());
-			this.gameObject.GetComponent <SpriteRenderer> ().enabled = false;
-			col.gameObject.GetComponent <SpriteRenderer> ().enabled = true;
-			iTween.MoveTo (GameObject.Find ("Next_Btn"), iTween.Hash ("x", -4.02f, "y", -2.5f, "time", 3.6f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
-			StartCoroutine (Particle ());
+			if (col.gameObject.name == "Head_Patti") {
+				GameObject.Find ("H_head_patti").GetComponent <SpriteRenderer> ().enabled = false;
+				GameObject.Find ("H_Tu").GetComponent <SpriteRenderer> ().enabled = true;
+				GameObject.Find ("Leg_Btn").GetComponent <tk2dButton> ().enabled = true;
+				GameObject.Find ("Leg_Btn").GetComponent <BoxCollider> ().enabled = true;
+			} else {
+				GameObject.Find ("H_hand").GetComponent <SpriteRenderer> ().enabled = false;
+				iTween.MoveTo (GameObject.Find ("Next_Btn"), iTween.Hash ("x", -4.02f, "y", -2.5f, "time", 3.6f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
+			}
 		}
 	}
 	/// <summary>

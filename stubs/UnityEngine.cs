@@ -248,7 +248,6 @@ namespace UnityEngine
             set => localPosition = parent == null ? value : value - parent.position;
         }
 
-        public Vector3 eulerAngles { get => localEulerAngles; set => localEulerAngles = value; }
         public int GetChildCount() => children.Count;
         public Transform GetChild(int index) => children[index];
 
@@ -400,7 +399,6 @@ namespace UnityEngine
     {
         static readonly System.Random random = new System.Random();
         public static int Range(int min, int max) => random.Next(min, max);
-        public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
     }
 
     public static class PlayerPrefs

@@ -55,6 +55,17 @@ public class DepartmentTests
     }
 
     [Fact]
+    public void A_tool_follows_the_pointer_only_once_its_step_hands_it_over()
+    {
+        Play.Start();
+        Play.Until("emergency", "tap Spray_Bottle");
+        Play.Run("drag Spray_Bottle 2 -1");
+        Assert.Equal(Vector3.zero, Play.Get("Spray_Bottle").transform.position);
+        Play.Run("tap Spray_Bottle", "wait 2", "drag Spray_Bottle 2 -1");
+        Assert.Equal(new Vector3(2, -1, 0), Play.Get("Spray_Bottle").transform.position);
+    }
+
+    [Fact]
     public void A_step_button_does_nothing_before_its_step_is_unlocked()
     {
         Play.Start();
