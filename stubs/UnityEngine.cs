@@ -114,11 +114,7 @@ namespace UnityEngine
         /// are inactive. A name the scene holds nowhere gets an empty active object, standing in
         /// for the scene's art.
         /// </summary>
-        public static GameObject Find(string name)
-        {
-            List<GameObject> named = Engine.objects.Where(o => o.name == name).ToList();
-            return named.FirstOrDefault(o => o.activeInHierarchy) ?? (named.Count == 0 ? new GameObject(name) : null);
-        }
+        public static GameObject Find(string name) => Engine.Lookup(name, true) ?? (Engine.Lookup(name) == null ? new GameObject(name) : null);
 
         internal GameObject Root() => transform.parent == null ? this : transform.parent.gameObject.Root();
     }
@@ -612,15 +608,16 @@ namespace UnityEngine
         public static void Tap(string name)
         {
             GameObject go = Active(name);
-            tk2dButton button = go?.Get<tk2dButton>();
-            Vector3 at = go ? go.transform.position : Vector3.zero, scale = go ? go.transform.lossyScale : Vector3.zero;
+            if (go == null)
+            {
+                return;
+            }
+            tk2dButton button = go.Get<tk2dButton>();
+            Vector3 at = go.transform.position, scale = go.transform.lossyScale;
             float height = Camera.orthographicSize, width = height * Camera.main.aspect;
-            if (go && (button == null || !button.enabled))
+            if (button == null || !button.enabled)
             {
                 Print(name + " has no button on");
-            }
-            else if (!go || button == null)
-            {
             }
             else if (Math.Abs(at.x) > width || Math.Abs(at.y) > height || scale.x == 0 || scale.y == 0)
             {
@@ -658,7 +655,7 @@ namespace UnityEngine
         /// Sends OnTriggerEnter (or OnTriggerExit) both ways, only while both objects are active
         /// and both have an enabled collider.
         /// </summary>
-        public static bool Touch(string a, string b, bool enter = true)
+        public static void Touch(string a, string b, bool enter = true)
         {
             GameObject first = Active(a), second = Active(b);
             Collider one = first?.Get<Collider>(), other = second?.Get<Collider>();
@@ -668,11 +665,10 @@ namespace UnityEngine
                 {
                     Print(a + " and " + b + " have no colliders on");
                 }
-                return false;
+                return;
             }
             first.SendMessage(enter ? "OnTriggerEnter" : "OnTriggerExit", other);
             second.SendMessage(enter ? "OnTriggerEnter" : "OnTriggerExit", one);
-            return true;
         }
 
         /// <summary>
