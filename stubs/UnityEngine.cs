@@ -629,14 +629,32 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>
+        /// A click reaches a UI Button only while it is enabled, interactable and its object is
+        /// not scaled to nothing.
+        /// </summary>
         public static void Click(string name)
         {
-            Button button = Active(name)?.Get<Button>();
-            if (button && button.enabled && button.interactable)
+            GameObject go = Active(name);
+            if (go == null)
+            {
+                return;
+            }
+            Button button = go.Get<Button>();
+            Vector3 scale = go.transform.lossyScale;
+            if (button == null)
+            {
+                Print(name + " has no UI button");
+            }
+            else if (scale.x == 0 || scale.y == 0)
+            {
+                Print(name + " is out of view");
+            }
+            else if (button.enabled && button.interactable)
             {
                 Call(() => { button.onClick.Invoke(); return null; });
             }
-            else if (button)
+            else
             {
                 Print(name + " is not interactable");
             }

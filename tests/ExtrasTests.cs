@@ -12,7 +12,10 @@ public class ExtrasTests
     public void Back_button_Escape_brings_the_panel_rate_opens_the_store_and_back_shows_a_ready_ad_and_goes_back()
     {
         Play.Start();
-        Play.Run("load Ears_Scene", "key Escape", "wait 1.1");
+        Play.Run("load Ears_Scene", "click Back_Btn", "wait 1.1");
+        Assert.Equal(1, Play.Printed("Back_Btn is out of view"));
+        Assert.Equal("Ears_Scene", Engine.Scene);
+        Play.Run("key Escape", "wait 1.1");
         Assert.Equal(1, Play.Get("Exit_Panel").transform.localScale.x, 3);
         Assert.Equal(tk2dCameraResolutionOverride.AutoScaleMode.StretchToFit,
             Play.Get("tk2dCamera").GetComponent<tk2dCamera>().CurrentResolutionOverride.autoScaleMode);
@@ -29,7 +32,7 @@ public class ExtrasTests
     public void Back_without_a_ready_ad_shows_none_and_still_goes_back()
     {
         Play.Start();
-        Play.Run("load Ortho_Scene", "click Back_Btn", "wait 1.1");
+        Play.Run("load Ortho_Scene", "key Escape", "wait 1.1", "click Back_Btn", "wait 1.1");
         Assert.Equal(0, Play.Printed("Unity Ads: show"));
         Assert.Equal("Selection_Scene", Engine.Scene);
     }
