@@ -601,6 +601,8 @@ namespace UnityEngine
             return go;
         }
 
+        static bool ScaledToNothing(GameObject go) => go.transform.lossyScale.x == 0 || go.transform.lossyScale.y == 0;
+
         /// <summary>
         /// A tap reaches a tk2dButton only while it is enabled and its object is on screen: active,
         /// inside the camera's view and not scaled to nothing.
@@ -613,13 +615,13 @@ namespace UnityEngine
                 return;
             }
             tk2dButton button = go.Get<tk2dButton>();
-            Vector3 at = go.transform.position, scale = go.transform.lossyScale;
+            Vector3 at = go.transform.position;
             float height = Camera.orthographicSize, width = height * Camera.main.aspect;
             if (button == null || !button.enabled)
             {
                 Print(name + " has no button on");
             }
-            else if (Math.Abs(at.x) > width || Math.Abs(at.y) > height || scale.x == 0 || scale.y == 0)
+            else if (Math.Abs(at.x) > width || Math.Abs(at.y) > height || ScaledToNothing(go))
             {
                 Print(name + " is out of view");
             }
@@ -641,12 +643,11 @@ namespace UnityEngine
                 return;
             }
             Button button = go.Get<Button>();
-            Vector3 scale = go.transform.lossyScale;
             if (button == null)
             {
                 Print(name + " has no UI button");
             }
-            else if (scale.x == 0 || scale.y == 0)
+            else if (ScaledToNothing(go))
             {
                 Print(name + " is out of view");
             }
