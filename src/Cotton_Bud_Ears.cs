@@ -44,8 +44,8 @@ public class Cotton_Bud_Ears : MonoBehaviour {
                 col.gameObject.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, col.gameObject.GetComponent<SpriteRenderer>().color.a - 0.1f);
                 
                 // At alpha 0 or below the target is finished: its collider goes off, so it adds to
-                // count only once.
-                if (col.gameObject.GetComponent<SpriteRenderer>().color.a <= 0)
+                // count only once, also when several contacts were still waiting.
+                if (col.gameObject.GetComponent<BoxCollider>().enabled && col.gameObject.GetComponent<SpriteRenderer>().color.a <= 0)
                 {
                     col.gameObject.GetComponent<BoxCollider>().enabled = false;
 

@@ -43,6 +43,7 @@ public class Eme_Spray_Coll : MonoBehaviour
             }
             if(count==4)
             {
+                gameObject.GetComponent<BoxCollider>().enabled = false;
                 // A three second pause lets the last hit's effects finish before the bottle
                 // leaves.
                 yield return new WaitForSeconds(3f);
@@ -51,7 +52,6 @@ public class Eme_Spray_Coll : MonoBehaviour
                 // on this object.
                 iTween.MoveTo(GameObject.Find("Spray_Bottle"), iTween.Hash("x", -100.07f, "y", -2.34f, "time", 01.5f, "easetype", iTween.EaseType.linear,
                     "oncomplete", "Shower", "oncompletetarget", gameObject));
-                gameObject.GetComponent<BoxCollider>().enabled = false;
                 iTween.ScaleTo(GameObject.Find("Green_Box"), iTween.Hash("x", 1.2f, "y", 1.2f, "time", 0.3f, "easetype", iTween.EaseType.linear, "islocal", true, "looptype", iTween.LoopType.pingPong));
                 GameObject.Find("Green_Box").GetComponent<tk2dButton>().enabled = true;
                

@@ -44,6 +44,8 @@ public class Eme_Tusor_Coll : MonoBehaviour
             }
             if (count == 4)
             {
+                // With the collider off, the count cannot go past four.
+                gameObject.GetComponent<BoxCollider>().enabled = false;
                 // The three second wait holds off the exit until the hit effects have played.
                 yield return new WaitForSeconds(3f);
                 Destroy(GameObject.Find("Cotton_Tusor").GetComponent<Drag>());
@@ -51,8 +53,6 @@ public class Eme_Tusor_Coll : MonoBehaviour
                 // object.
                 iTween.MoveTo(GameObject.Find("Cotton_Tusor"), iTween.Hash("x", -80.07f, "y", -2.34f, "time", 01.5f, "easetype", iTween.EaseType.linear,
                     "oncomplete", "Shower", "oncompletetarget", gameObject));
-                // With the collider off, the count cannot go past four.
-                gameObject.GetComponent<BoxCollider>().enabled = false;
                 iTween.ScaleTo(GameObject.Find("Aid_Box"), iTween.Hash("x", 1.2f, "y", 1.2f, "time", 0.3f, "easetype", iTween.EaseType.linear, "islocal", true, "looptype", iTween.LoopType.pingPong));
                 GameObject.Find("Aid_Box").GetComponent<tk2dButton>().enabled = true;
 

@@ -112,8 +112,8 @@ public class Emergency_Scene : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Cotton step. Green_Box's button is turned on rather than off here. The swab starts pulsing
-	/// only 0.3 seconds into Green_Box's 1.5-second move.
+	/// Cotton step. Green_Box's button is turned off so it can't be tapped again while it animates.
+	/// The swab starts pulsing only 0.3 seconds into Green_Box's 1.5-second move.
 	/// </summary>
 	IEnumerator Cotton_Btn()
 	{
@@ -135,7 +135,7 @@ public class Emergency_Scene : MonoBehaviour {
 		
 		yield return new WaitForSeconds (0.1f);
 
-		GameObject.Find("Green_Box").GetComponent<tk2dButton>().enabled = true;
+		GameObject.Find("Green_Box").GetComponent<tk2dButton>().enabled = false;
 		
 		iTween.ScaleTo(GameObject.Find("Green_Box"), iTween.Hash("x", 1f, "y", 1f, "time", 0.3f, "easetype", iTween.EaseType.linear, "islocal", true));
 		

@@ -54,11 +54,10 @@ public class Eyes_Scene : MonoBehaviour {
 		// Counted before the wait, so a count above 2 runs neither branch and only opens and
 		// closes the door.
 		door++;
+		// Disabled straight away, before the wait, so repeated taps don't push the count forward.
+		GameObject.Find ("CupBoard_Door").GetComponent<tk2dButton> ().enabled = false;
 		yield return new WaitForSeconds (0.1f);
 			
-				// Disabled straight away so repeated taps during the 1.5 s door animation don't
-				// push the count forward.
-				GameObject.Find ("CupBoard_Door").GetComponent<tk2dButton> ().enabled = false;
 		 	GameObject.Find ("H_I").GetComponent<SpriteRenderer>().enabled = false;
 
 				iTween.ScaleTo (GameObject.Find ("CupBoard_Door"),

@@ -54,8 +54,8 @@ public class Ortho_Scene : MonoBehaviour
 	/// </summary>
 	IEnumerator Door_Btn ()
 	{
-		yield return new WaitForSeconds (0.1f);
 		GameObject.Find ("CupBoard_Door").GetComponent <tk2dButton> ().enabled = false;
+		yield return new WaitForSeconds (0.1f);
 		GameObject.Find ("H_I").GetComponent <SpriteRenderer> ().enabled = false;
 		// A negative x scale flips the door sprite to show it open, and the ScaleTo back to 1
 		// closes it.

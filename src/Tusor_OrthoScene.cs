@@ -52,7 +52,7 @@ public class Tusor_OrthoScene : MonoBehaviour
             {
 
 
-                col.gameObject.GetComponent<BoxCollider>().enabled = false;
+                gameObject.GetComponent<BoxCollider>().enabled = false;
                 Destroy(GameObject.Find("Cotton_Tusor").GetComponent<Drag>());
 
 

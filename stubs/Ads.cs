@@ -1,6 +1,6 @@
 // Stand-ins for the two ad services, Unity Ads (UnityEngine.Advertisements) and AdMob
 // (GoogleMobileAds.Api). They are not rebuilt: each call is printed, no ad is ever ready or
-// loaded, and only a test's own call (MakeReady, Loaded, FailedToLoad) changes that.
+// loaded, and only a test's own call (MakeReady, Loaded, FailedToLoad, Rewarded) changes that.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -55,6 +55,10 @@ namespace GoogleMobileAds.Api
         public string Message { get; set; }
     }
 
+    public class Reward : EventArgs
+    {
+    }
+
     public class RewardBasedVideoAd
     {
         static RewardBasedVideoAd instance;
@@ -63,6 +67,8 @@ namespace GoogleMobileAds.Api
         public static RewardBasedVideoAd Instance => instance ?? (instance = new RewardBasedVideoAd());
 
         public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+
+        public event EventHandler<Reward> OnAdRewarded;
 
         /// <summary>
         /// The request is only printed; no answer comes inside this call.
@@ -86,6 +92,11 @@ namespace GoogleMobileAds.Api
         /// A test's own call: the network answers that the request failed.
         /// </summary>
         public void FailedToLoad(string message) => OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = message });
+
+        /// <summary>
+        /// A test's own call: the shown video was watched to its end and earns its reward.
+        /// </summary>
+        public void Rewarded() => OnAdRewarded?.Invoke(this, new Reward());
 
         internal static void Reset() => instance = null;
     }

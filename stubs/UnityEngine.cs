@@ -28,6 +28,7 @@ namespace UnityEngine
             }
             else if (obj is Component c && c)
             {
+                Engine.Ended(c);
                 c.destroyed = true;
                 c.gameObject.components.Remove(c);
             }
@@ -539,9 +540,20 @@ namespace UnityEngine
             }
             go.destroyed = true;
             objects.Remove(go);
-            go.components.ForEach(c => c.destroyed = true);
+            go.components.ToList().ForEach(c => { Ended(c); c.destroyed = true; });
             go.transform.children.ToList().ForEach(child => Kill(child.gameObject));
             go.transform.parent = null;
+        }
+
+        /// <summary>
+        /// Sends OnDestroy to a script whose Start has run, as it goes.
+        /// </summary>
+        internal static void Ended(Component c)
+        {
+            if (c is MonoBehaviour script && script.started)
+            {
+                script.Receive("OnDestroy", null);
+            }
         }
 
         /// <summary>

@@ -77,6 +77,27 @@ public class DepartmentTests
     }
 
     [Fact]
+    public void A_step_tapped_again_while_it_plays_runs_once()
+    {
+        Play.Start();
+        Play.Until("emergency", "tap Green_Box");
+        Play.Run("tap Green_Box", "wait 1", "tap Green_Box");
+        Assert.Equal(1, Play.Printed("Green_Box has no button on"));
+
+        Play.Start();
+        Play.Until("eyes", "tap CupBoard_Door");
+        Play.Run("tap CupBoard_Door", "tap CupBoard_Door", "wait 5");
+        Assert.True(Play.Get("Dropersss").GetComponent<tk2dButton>().enabled);
+        Assert.False(Play.Get("Tusor_Btn").GetComponent<tk2dButton>().enabled);
+
+        Play.Start();
+        Play.Until("ortho", "tap CupBoard_Door");
+        Play.Run("tap CupBoard_Door", "tap CupBoard_Door", "wait 5");
+        Assert.True(Play.Get("Spray_Coll").GetComponent<BoxCollider>().enabled);
+        Assert.False(Play.Get("Tusor_Btn").GetComponent<tk2dButton>().enabled);
+    }
+
+    [Fact]
     public void A_tool_touching_the_wrong_target_changes_nothing()
     {
         Play.Start();

@@ -108,17 +108,24 @@ public class ExtrasTests
     }
 
     [Fact]
-    public void A_failed_AdMob_load_asks_again_and_a_loaded_video_unlocks_when_shown()
+    public void A_failed_AdMob_load_asks_again_once_and_a_shown_video_unlocks_only_when_it_rewards()
     {
         Play.Start();
         Assert.Equal(1, Play.Printed("AdMob: rewarded video requested"));
         RewardBasedVideoAd.Instance.FailedToLoad("No fill");
         Assert.Equal(2, Play.Printed("AdMob: rewarded video requested"));
+        Play.Run("load Selection_Scene");
+        RewardBasedVideoAd.Instance.FailedToLoad("No fill");
+        Assert.Equal(4, Play.Printed("AdMob: rewarded video requested"));
 
         RewardBasedVideoAd.Instance.Loaded();
         Play.Run("wait 0.1", "click Unlock_Btn");
         Assert.Equal(1, Play.Printed("AdMob: rewarded video shown"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Unlock_Btn"));
+        RewardBasedVideoAd.Instance.Rewarded();
         Assert.Equal(1, PlayerPrefs.GetInt("Unlock_Btn"));
+        RewardBasedVideoAd.Instance.FailedToLoad("No fill");
+        Assert.Equal(4, Play.Printed("AdMob: rewarded video requested"));
     }
 
     [Fact]

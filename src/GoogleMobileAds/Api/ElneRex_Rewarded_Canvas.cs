@@ -29,6 +29,7 @@ namespace GoogleMobileAds.Api
             // Each load failure triggers another request straight away, with no delay or retry
             // limit.
             rewardBasedVideo.OnAdFailedToLoad += HandleRewardBasedVideoFailedToLoad;
+            rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
             RequestRewardBasedVideo();
             myButton = GetComponent<Button>();
             videoIconSprite = videoIcon.GetComponent<Image>().sprite;
@@ -76,16 +77,11 @@ namespace GoogleMobileAds.Api
 
         void ShowAd()
         {
-            // On the AdMob path the unlock is saved as soon as Show is called, without waiting for
-            // a reward event. The Unity Ads path waits for the show result.
+            // On the AdMob path the unlock waits for the reward event, and on the Unity Ads path
+            // for the show result.
             if (rewardBasedVideo.IsLoaded())
             {
                 rewardBasedVideo.Show();
-                PlayerPrefs.SetInt(this.gameObject.name, 1);
-                myButton.onClick.RemoveListener(ShowAd);
-                Destroy(this);
-                Destroy(videoIcon);
-                myButton.interactable = true;
             }
             else
             {
@@ -129,6 +125,18 @@ namespace GoogleMobileAds.Api
                 "HandleRewardBasedVideoFailedToLoad event received with message: "
                                  + args.Message);
             RequestRewardBasedVideo();
+        }
+
+        private void HandleRewardBasedVideoRewarded(object sender, Reward args)
+        {
+            HandleShowResult(ShowResult.Finished);
+        }
+
+        // The ad object outlives this component, so its handlers leave with it.
+        void OnDestroy()
+        {
+            rewardBasedVideo.OnAdFailedToLoad -= HandleRewardBasedVideoFailedToLoad;
+            rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
         }
     }
 
