@@ -5,8 +5,8 @@ using UnityEngine.SceneManagement;
 using ralsanix;
 
 /// <summary>
-/// Menu scene: the player picks a department (sets b) and then a patient (sets a); only when both
-/// are chosen does Update slide Go_Btn into view.
+/// Menu scene: the player picks a department (sets departmentChosen) and then a patient (sets
+/// patientChosen); only when both are chosen does Update slide Go_Btn into view.
 /// </summary>
 public class Selection_Scene : MonoBehaviour
 {
@@ -14,10 +14,10 @@ public class Selection_Scene : MonoBehaviour
     public GameObject Ch_Boy_1, Ch_Boy_2, Ch_Girl_1, Ch_Girl_2;
 
     /// <summary>
-    /// a is set by any of the patient coroutines, b by any of the department methods; Back_Btn
-    /// clears both.
+    /// patientChosen is set by any of the patient coroutines, departmentChosen by any of the
+    /// department methods; Back_Btn clears both.
     /// </summary>
-    bool a, b;
+    bool patientChosen, departmentChosen;
 
     private void Start()
     {
@@ -67,18 +67,18 @@ public class Selection_Scene : MonoBehaviour
     }
     /// <summary>
     /// Both branches restart their MoveTo on every frame while the condition holds. When only one
-    /// of a and b is set, neither branch runs and the buttons stay where they are.
+    /// of the two is set, neither branch runs and the buttons stay where they are.
     /// </summary>
     private void Update()
     {
-        if (a == true && b == true)
+        if (patientChosen == true && departmentChosen == true)
         {
             // Go_Btn y -2.67 is on screen; -7.67 in the other branch is 5 units lower, below the
             // view.
             iTween.MoveTo(GameObject.Find("Go_Btn"), iTween.Hash("x", 4.2f, "y", -2.67f, "time", 1.5f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
             iTween.MoveTo(GameObject.Find("Back_Btn"), iTween.Hash("x", -7.12f, "y", -4.69f, "time", 0.02f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
         }
-        else if (a == false && b == false)
+        else if (patientChosen == false && departmentChosen == false)
         {
             iTween.MoveTo(GameObject.Find("Go_Btn"), iTween.Hash("x", 4.2f, "y", -7.67f, "time", 1.5f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
             iTween.MoveTo(GameObject.Find("Back_Btn"), iTween.Hash("x", -7.12f, "y", -4.69f, "time", 0.02f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
@@ -102,7 +102,7 @@ public class Selection_Scene : MonoBehaviour
         Ch_Boy_1.SetActive(true);
         grid.SetActive(false);
         iTween.MoveTo(GameObject.Find("Back_Btn"), iTween.Hash("x", -4.22f, "y", -2.67f, "time", 1.5f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
-        a = true;
+        patientChosen = true;
         GameManager.Instance.ch = 1;
         iTween.MoveTo(GameObject.Find("Scene_Grid"), iTween.Hash("x", 0f, "y", 0f, "time", 1.5f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
         // This waits for the 1.5 s Scene_Grid slide to finish before the background animator runs
@@ -121,7 +121,7 @@ public class Selection_Scene : MonoBehaviour
         grid.SetActive(false);
         iTween.MoveTo(GameObject.Find("Back_Btn"), iTween.Hash("x", -4.22f, "y", -2.67f, "time", 1.5f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
         iTween.MoveTo(GameObject.Find("Scene_Grid"), iTween.Hash("x", 0f, "y", 0f, "time", 1.5f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
-        a = true;        
+        patientChosen = true;        
         GameManager.Instance.ch = 2;
         yield return new WaitForSeconds(1.5f);
         GameObject.Find("bg_img (1)").GetComponent<Animator>().enabled = true;
@@ -137,7 +137,7 @@ public class Selection_Scene : MonoBehaviour
         grid.SetActive(false);
         iTween.MoveTo(GameObject.Find("Back_Btn"), iTween.Hash("x", -4.22f, "y", -2.67f, "time", 1.5f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
         iTween.MoveTo(GameObject.Find("Scene_Grid"), iTween.Hash("x", 0f, "y", 0f, "time", 1.5f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
-        a = true;        
+        patientChosen = true;        
         GameManager.Instance.ch = 3;
         yield return new WaitForSeconds(1.5f);
         GameObject.Find("bg_img (1)").GetComponent<Animator>().enabled = true;
@@ -153,7 +153,7 @@ public class Selection_Scene : MonoBehaviour
         grid.SetActive(false);
         iTween.MoveTo(GameObject.Find("Back_Btn"), iTween.Hash("x", -4.22f, "y", -2.67f, "time", 1.5f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
         iTween.MoveTo(GameObject.Find("Scene_Grid"), iTween.Hash("x", 0f, "y", 0f, "time", 1.5f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
-        a = true;        
+        patientChosen = true;        
         GameManager.Instance.ch = 4;
         yield return new WaitForSeconds(1.5f);
         GameObject.Find("bg_img (1)").GetComponent<Animator>().enabled = true;
@@ -174,8 +174,8 @@ public class Selection_Scene : MonoBehaviour
         Ch_Boy_2.SetActive(false);
         Ch_Girl_1.SetActive(false);
         Ch_Girl_2.SetActive(false);
-        a = false;
-        b = false;
+        patientChosen = false;
+        departmentChosen = false;
         iTween.MoveTo(GameObject.Find("Scene_Grid"), iTween.Hash("x", 0f, "y", -1.95f, "time", 0.02f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
         iTween.MoveTo(GameObject.Find("Back_Btn"), iTween.Hash("x", -7.12f, "y", -4.69f, "time", 0.02f, "easetype", iTween.EaseType.easeOutBounce, "islocal", true));
     }
@@ -190,7 +190,7 @@ public class Selection_Scene : MonoBehaviour
         elnerex.click();
         elnerex.particles_1(); elnerex.particles_3();
         GameManager.Instance.scene = 1;
-        b = true;        
+        departmentChosen = true;        
         // Sprite_Deactive is not a coroutine, so StartCoroutine by name runs it at once and the
         // 0.1f argument has no effect. select must be assigned before this call.
         StartCoroutine("Sprite_Deactive", 0.1f);
@@ -201,7 +201,7 @@ public class Selection_Scene : MonoBehaviour
         elnerex.click();
         elnerex.particles_1(); elnerex.particles_3();
         GameManager.Instance.scene = 2;
-        b = true;
+        departmentChosen = true;
         StartCoroutine("Sprite_Deactive", 0.1f);
     }
     public void General_Scene()
@@ -211,7 +211,7 @@ public class Selection_Scene : MonoBehaviour
         elnerex.particles_1(); elnerex.particles_3();
         GameManager.Instance.scene = 3;
         StartCoroutine("Sprite_Deactive", 0.1f);
-        b = true;
+        departmentChosen = true;
     }
     public void Eyes_Scene()
     {
@@ -220,7 +220,7 @@ public class Selection_Scene : MonoBehaviour
         elnerex.particles_1(); elnerex.particles_3();
         GameManager.Instance.scene = 4;
         StartCoroutine("Sprite_Deactive", 0.1f);
-        b = true;
+        departmentChosen = true;
     }
     public void Ent_Scene()
     {
@@ -229,7 +229,7 @@ public class Selection_Scene : MonoBehaviour
         elnerex.particles_1(); elnerex.particles_3();        
         GameManager.Instance.scene = 5;
         StartCoroutine("Sprite_Deactive", 0.1f);
-        b = true;
+        departmentChosen = true;
     }
     public void Ortho_Scene()
     {
@@ -238,7 +238,7 @@ public class Selection_Scene : MonoBehaviour
         elnerex.particles_1(); elnerex.particles_3();
         GameManager.Instance.scene = 6;
         StartCoroutine("Sprite_Deactive", 0.1f);
-        b = true;
+        departmentChosen = true;
     }
 
     IEnumerator Go_Btn()
@@ -295,27 +295,27 @@ public class Selection_Scene : MonoBehaviour
 
         if (select == 1)
         {
-            GameObject.Find("Sprite_Teeth").GetComponent<SpriteRenderer>().enabled = false; ;
+            GameObject.Find("Sprite_Teeth").GetComponent<SpriteRenderer>().enabled = false;
         }
         if (select == 2)
         {
-            GameObject.Find("Sprite_Eme").GetComponent<SpriteRenderer>().enabled = false; ;
+            GameObject.Find("Sprite_Eme").GetComponent<SpriteRenderer>().enabled = false;
         }
         if (select == 3)
         {
-            GameObject.Find("Sprite_General").GetComponent<SpriteRenderer>().enabled = false; ;
+            GameObject.Find("Sprite_General").GetComponent<SpriteRenderer>().enabled = false;
         }
         if (select == 4)
         {
-            GameObject.Find("Sprite_Eyes").GetComponent<SpriteRenderer>().enabled = false; ;
+            GameObject.Find("Sprite_Eyes").GetComponent<SpriteRenderer>().enabled = false;
         }
         if (select == 5)
         {
-            GameObject.Find("Sprite_Ear").GetComponent<SpriteRenderer>().enabled = false; ;
+            GameObject.Find("Sprite_Ear").GetComponent<SpriteRenderer>().enabled = false;
         }
         if (select == 6)
         {
-            GameObject.Find("Sprite_Ortho").GetComponent<SpriteRenderer>().enabled = false; ;
+            GameObject.Find("Sprite_Ortho").GetComponent<SpriteRenderer>().enabled = false;
         }
     }
     IEnumerator Home_Btn()
