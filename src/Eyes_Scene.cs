@@ -26,7 +26,7 @@ public class Eyes_Scene : MonoBehaviour {
 	/// Holds the name of the test glass now shown, so it can be hidden when another is picked;
 	/// empty means none is shown yet.
 	/// </summary>
-	string name = string.Empty;
+	string shownGlass = string.Empty;
 	void Start () {
 			// Forces a 3:2 aspect so the fixed local positions used by the tweens below line up on
 			// every screen.
@@ -284,13 +284,13 @@ public class Eyes_Scene : MonoBehaviour {
 		StartCoroutine (Particle ());
 
 		// GameObject.Find would fail on an empty name, so the first pick skips the hide.
-		if (name != string.Empty) {
-			GameObject.Find (name).GetComponent<SpriteRenderer> ().enabled = false;
+		if (shownGlass != string.Empty) {
+			GameObject.Find (shownGlass).GetComponent<SpriteRenderer> ().enabled = false;
 		}
 
 		GameObject.Find ("Test_Glass_"+n).GetComponent<SpriteRenderer> ().enabled = true;
 
-		name = "Test_Glass_" + n;
+		shownGlass = "Test_Glass_" + n;
 		if(n==4)
 		{
 			// Disables buttons No_1 to No_4, since a loop bound of 5 is excluded, so no further
