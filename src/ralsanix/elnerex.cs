@@ -19,36 +19,36 @@ namespace ralsanix
         /// </summary>
         public static void move(string str, float val_1, float val_2,float t)
         {
-            iTween.MoveTo(GameObject.Find(str).gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(GameObject.Find(str), iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         /// <summary>
         /// Same as the string overload, but takes the object directly and so skips the name lookup.
         /// </summary>
         public static void move(GameObject str, float val_1, float val_2, float t)
         {
-            iTween.MoveTo(str.gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(str, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         /// <summary>
         /// Only x is passed, so y and z stay where they are.
         /// </summary>
         public static void move_x(string str, float val, float t)
         {
-            iTween.MoveTo(GameObject.Find(str).gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(GameObject.Find(str), iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void move_x(GameObject str, float val, float t)
         {
-            iTween.MoveTo(str.gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(str, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         /// <summary>
         /// Only y is passed, so x and z stay where they are.
         /// </summary>
         public static void move_y(string str, float val, float t)
         {
-            iTween.MoveTo(GameObject.Find(str).gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(GameObject.Find(str), iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void move_y(GameObject str, float val, float t)
         {
-            iTween.MoveTo(str.gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(str, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
 
         /// <summary>
@@ -56,11 +56,11 @@ namespace ralsanix
         /// </summary>
         public static void rotate(string str, float val, float t)
         {
-            iTween.RotateTo(GameObject.Find(str).gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.RotateTo(GameObject.Find(str), iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void rotate(GameObject str, float val, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.RotateTo(str, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         /// <summary>
         /// Spins by val on z at a fixed speed of 700 and loops with no end. Nothing here stops it,
@@ -68,11 +68,11 @@ namespace ralsanix
         /// </summary>
         public static void rotate_by(string str, float val)
         {
-            iTween.RotateBy(GameObject.Find(str).gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
+            iTween.RotateBy(GameObject.Find(str), iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
         }
         public static void rotate_by(GameObject str, float val)
         {
-            iTween.RotateBy(str.gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
+            iTween.RotateBy(str, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
         }
 
         /// <summary>
@@ -80,27 +80,27 @@ namespace ralsanix
         /// </summary>
         public static void scale(string str, float val_1, float val_2, float t)
         {
-            iTween.ScaleTo(GameObject.Find(str).gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(GameObject.Find(str), iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale(GameObject str, float val_1, float val_2, float t)
         {
-            iTween.ScaleTo(str.gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(str, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale_x(string str, float val, float t)
         {
-            iTween.ScaleTo(GameObject.Find(str).gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(GameObject.Find(str), iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale_x(GameObject str, float val, float t)
         {
-            iTween.ScaleTo(str.gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(str, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale_y(string str, float val, float t)
         {
-            iTween.ScaleTo(GameObject.Find(str).gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(GameObject.Find(str), iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale_y(GameObject str, float val, float t)
         {
-            iTween.ScaleTo(str.gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(str, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
 
         /// <summary>
@@ -110,38 +110,38 @@ namespace ralsanix
         /// </summary>
         public static void shake(string str, float val_1, float val_2,float t)
         {
-            iTween.RotateTo(GameObject.Find(str).gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(GameObject.Find(str), iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake(GameObject str, float val_1, float val_2, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(str, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_x(string str, float val, float t)
         {
-            iTween.RotateTo(GameObject.Find(str).gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(GameObject.Find(str), iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_x(GameObject str, float val, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(str, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_y(string str, float val, float t)
         {
-            iTween.RotateTo(GameObject.Find(str).gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(GameObject.Find(str), iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_y(GameObject str, float val, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(str, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         /// <summary>
         /// Loops a z rotation with no end. This is the usual one for 2D sprites facing the camera.
         /// </summary>
         public static void shake_z(string str, float val, float t)
         {
-            iTween.RotateTo(GameObject.Find(str).gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(GameObject.Find(str), iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_z(GameObject str, float val, float t)
         {
-            iTween.RotateTo(str.gameObject, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(str, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
 
         /// <summary>
@@ -149,54 +149,54 @@ namespace ralsanix
         /// </summary>
         public static void col_on(string str)
         {
-            GameObject.Find(str).gameObject.GetComponent<BoxCollider>().enabled = true;
+            GameObject.Find(str).GetComponent<BoxCollider>().enabled = true;
         }
         public static void col_on(GameObject str)
         {
-            str.gameObject.GetComponent<BoxCollider>().enabled = true;
+            str.GetComponent<BoxCollider>().enabled = true;
         }
         public static void col_off(string str)
         {
-            GameObject.Find(str).gameObject.GetComponent<BoxCollider>().enabled = false;
+            GameObject.Find(str).GetComponent<BoxCollider>().enabled = false;
         }
         public static void col_off(GameObject str)
         {
-            str.gameObject.GetComponent<BoxCollider>().enabled = false;
+            str.GetComponent<BoxCollider>().enabled = false;
         }
         /// <summary>
         /// Turning the tk2dButton off leaves the object visible but stops it answering clicks.
         /// </summary>
         public static void but_off(string str)
         {
-            GameObject.Find(str).gameObject.GetComponent<tk2dButton>().enabled = false;
+            GameObject.Find(str).GetComponent<tk2dButton>().enabled = false;
         }
         public static void but_off(GameObject str)
         {
-            str.gameObject.GetComponent<tk2dButton>().enabled = false;
+            str.GetComponent<tk2dButton>().enabled = false;
         }
         public static void but_on(string str)
         {
-            GameObject.Find(str).gameObject.GetComponent<tk2dButton>().enabled = true;
+            GameObject.Find(str).GetComponent<tk2dButton>().enabled = true;
         }
         public static void but_on(GameObject str)
         {
-            str.gameObject.GetComponent<tk2dButton>().enabled = true;
+            str.GetComponent<tk2dButton>().enabled = true;
         }
         public static void sprite_on(string str)
         {
-            GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().enabled = true;
+            GameObject.Find(str).GetComponent<SpriteRenderer>().enabled = true;
         }
         public static void sprite_on(GameObject str)
         {
-            str.gameObject.GetComponent<SpriteRenderer>().enabled = true;
+            str.GetComponent<SpriteRenderer>().enabled = true;
         }
         public static void sprite_off(string str)
         {
-            GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find(str).GetComponent<SpriteRenderer>().enabled = false;
         }
         public static void sprite_off(GameObject str)
         {
-            str.gameObject.GetComponent<SpriteRenderer>().enabled = false;
+            str.GetComponent<SpriteRenderer>().enabled = false;
         }
 
         /// <summary>
@@ -204,11 +204,11 @@ namespace ralsanix
         /// </summary>
         public static void layer(string str, int n)
         {
-            GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().sortingOrder = n;
+            GameObject.Find(str).GetComponent<SpriteRenderer>().sortingOrder = n;
         }
         public static void layer(GameObject str, int n)
         {
-            str.gameObject.GetComponent<SpriteRenderer>().sortingOrder = n;
+            str.GetComponent<SpriteRenderer>().sortingOrder = n;
         }
 
         /// <summary>
@@ -328,12 +328,12 @@ namespace ralsanix
         /// </summary>
         public static void hit(string ob)
         {
-            GameObject.Find("Hit_03").transform.position = GameObject.Find(ob).gameObject.transform.position;
+            GameObject.Find("Hit_03").transform.position = GameObject.Find(ob).transform.position;
             GameObject.Find("Hit_03").GetComponent<ParticleSystem>().Play();
         }
         public static void hit(GameObject ob)
         {
-            GameObject.Find("Hit_03").transform.position = ob.gameObject.transform.position;
+            GameObject.Find("Hit_03").transform.position = ob.transform.position;
             GameObject.Find("Hit_03").GetComponent<ParticleSystem>().Play();
         }
 
@@ -368,7 +368,7 @@ namespace ralsanix
         /// </summary>
         public static void move_path(GameObject obj, string path_name,float t)
         {
-            iTween.MoveTo(obj.gameObject, iTween.Hash("path", iTweenPath.GetPath(path_name), "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(obj, iTween.Hash("path", iTweenPath.GetPath(path_name), "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void move_path(string obj, string path_name, float t)
         {
@@ -380,11 +380,11 @@ namespace ralsanix
         /// </summary>
         public static void move_to(GameObject ob, GameObject ob2, float t)
         {
-            iTween.MoveTo(ob, iTween.Hash("position", ob2.gameObject.transform.position, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(ob, iTween.Hash("position", ob2.transform.position, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void move_to(string ob, string ob2, float t)
         {
-            iTween.MoveTo(GameObject.Find(ob), iTween.Hash("position", GameObject.Find(ob2).gameObject.transform.position, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(GameObject.Find(ob), iTween.Hash("position", GameObject.Find(ob2).transform.position, "easetype", iTween.EaseType.linear, "time", t));
         }
 
         /// <summary>
