@@ -24,9 +24,9 @@ namespace ralsanix
         /// <summary>
         /// Same as the string overload, but takes the object directly and so skips the name lookup.
         /// </summary>
-        public static void move(GameObject str, float val_1, float val_2, float t)
+        public static void move(GameObject obj, float val_1, float val_2, float t)
         {
-            iTween.MoveTo(str, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(obj, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         /// <summary>
         /// Only x is passed, so y and z stay where they are.
@@ -35,9 +35,9 @@ namespace ralsanix
         {
             iTween.MoveTo(GameObject.Find(str), iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void move_x(GameObject str, float val, float t)
+        public static void move_x(GameObject obj, float val, float t)
         {
-            iTween.MoveTo(str, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(obj, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         /// <summary>
         /// Only y is passed, so x and z stay where they are.
@@ -46,9 +46,9 @@ namespace ralsanix
         {
             iTween.MoveTo(GameObject.Find(str), iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void move_y(GameObject str, float val, float t)
+        public static void move_y(GameObject obj, float val, float t)
         {
-            iTween.MoveTo(str, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.MoveTo(obj, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
 
         /// <summary>
@@ -58,9 +58,9 @@ namespace ralsanix
         {
             iTween.RotateTo(GameObject.Find(str), iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void rotate(GameObject str, float val, float t)
+        public static void rotate(GameObject obj, float val, float t)
         {
-            iTween.RotateTo(str, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.RotateTo(obj, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         /// <summary>
         /// Spins by val on z at a fixed speed of 700 and loops with no end. Nothing here stops it,
@@ -70,9 +70,9 @@ namespace ralsanix
         {
             iTween.RotateBy(GameObject.Find(str), iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
         }
-        public static void rotate_by(GameObject str, float val)
+        public static void rotate_by(GameObject obj, float val)
         {
-            iTween.RotateBy(str, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
+            iTween.RotateBy(obj, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "speed", 700f, "looptype", iTween.LoopType.loop));
         }
 
         /// <summary>
@@ -82,25 +82,25 @@ namespace ralsanix
         {
             iTween.ScaleTo(GameObject.Find(str), iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void scale(GameObject str, float val_1, float val_2, float t)
+        public static void scale(GameObject obj, float val_1, float val_2, float t)
         {
-            iTween.ScaleTo(str, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(obj, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale_x(string str, float val, float t)
         {
             iTween.ScaleTo(GameObject.Find(str), iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void scale_x(GameObject str, float val, float t)
+        public static void scale_x(GameObject obj, float val, float t)
         {
-            iTween.ScaleTo(str, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(obj, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t));
         }
         public static void scale_y(string str, float val, float t)
         {
             iTween.ScaleTo(GameObject.Find(str), iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
-        public static void scale_y(GameObject str, float val, float t)
+        public static void scale_y(GameObject obj, float val, float t)
         {
-            iTween.ScaleTo(str, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
+            iTween.ScaleTo(obj, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t));
         }
 
         /// <summary>
@@ -112,25 +112,25 @@ namespace ralsanix
         {
             iTween.RotateTo(GameObject.Find(str), iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake(GameObject str, float val_1, float val_2, float t)
+        public static void shake(GameObject obj, float val_1, float val_2, float t)
         {
-            iTween.RotateTo(str, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(obj, iTween.Hash("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_x(string str, float val, float t)
         {
             iTween.RotateTo(GameObject.Find(str), iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake_x(GameObject str, float val, float t)
+        public static void shake_x(GameObject obj, float val, float t)
         {
-            iTween.RotateTo(str, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(obj, iTween.Hash("x", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         public static void shake_y(string str, float val, float t)
         {
             iTween.RotateTo(GameObject.Find(str), iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake_y(GameObject str, float val, float t)
+        public static void shake_y(GameObject obj, float val, float t)
         {
-            iTween.RotateTo(str, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(obj, iTween.Hash("y", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
         /// <summary>
         /// Loops a z rotation with no end. This is the usual one for 2D sprites facing the camera.
@@ -139,9 +139,9 @@ namespace ralsanix
         {
             iTween.RotateTo(GameObject.Find(str), iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
-        public static void shake_z(GameObject str, float val, float t)
+        public static void shake_z(GameObject obj, float val, float t)
         {
-            iTween.RotateTo(str, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+            iTween.RotateTo(obj, iTween.Hash("z", val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
         }
 
         /// <summary>
@@ -151,17 +151,17 @@ namespace ralsanix
         {
             GameObject.Find(str).GetComponent<BoxCollider>().enabled = true;
         }
-        public static void col_on(GameObject str)
+        public static void col_on(GameObject obj)
         {
-            str.GetComponent<BoxCollider>().enabled = true;
+            obj.GetComponent<BoxCollider>().enabled = true;
         }
         public static void col_off(string str)
         {
             GameObject.Find(str).GetComponent<BoxCollider>().enabled = false;
         }
-        public static void col_off(GameObject str)
+        public static void col_off(GameObject obj)
         {
-            str.GetComponent<BoxCollider>().enabled = false;
+            obj.GetComponent<BoxCollider>().enabled = false;
         }
         /// <summary>
         /// Turning the tk2dButton off leaves the object visible but stops it answering clicks.
@@ -170,33 +170,33 @@ namespace ralsanix
         {
             GameObject.Find(str).GetComponent<tk2dButton>().enabled = false;
         }
-        public static void but_off(GameObject str)
+        public static void but_off(GameObject obj)
         {
-            str.GetComponent<tk2dButton>().enabled = false;
+            obj.GetComponent<tk2dButton>().enabled = false;
         }
         public static void but_on(string str)
         {
             GameObject.Find(str).GetComponent<tk2dButton>().enabled = true;
         }
-        public static void but_on(GameObject str)
+        public static void but_on(GameObject obj)
         {
-            str.GetComponent<tk2dButton>().enabled = true;
+            obj.GetComponent<tk2dButton>().enabled = true;
         }
         public static void sprite_on(string str)
         {
             GameObject.Find(str).GetComponent<SpriteRenderer>().enabled = true;
         }
-        public static void sprite_on(GameObject str)
+        public static void sprite_on(GameObject obj)
         {
-            str.GetComponent<SpriteRenderer>().enabled = true;
+            obj.GetComponent<SpriteRenderer>().enabled = true;
         }
         public static void sprite_off(string str)
         {
             GameObject.Find(str).GetComponent<SpriteRenderer>().enabled = false;
         }
-        public static void sprite_off(GameObject str)
+        public static void sprite_off(GameObject obj)
         {
-            str.GetComponent<SpriteRenderer>().enabled = false;
+            obj.GetComponent<SpriteRenderer>().enabled = false;
         }
 
         /// <summary>
@@ -206,9 +206,9 @@ namespace ralsanix
         {
             GameObject.Find(str).GetComponent<SpriteRenderer>().sortingOrder = n;
         }
-        public static void layer(GameObject str, int n)
+        public static void layer(GameObject obj, int n)
         {
-            str.GetComponent<SpriteRenderer>().sortingOrder = n;
+            obj.GetComponent<SpriteRenderer>().sortingOrder = n;
         }
 
         /// <summary>
@@ -345,9 +345,9 @@ namespace ralsanix
         {
             iTween.ScaleTo(GameObject.Find(str), iTween.Hash("x", 0.8f, "y", 0.8f, "easetype", iTween.EaseType.linear, "time", 0.5f, "looptype", iTween.LoopType.pingPong));
         }
-        public static void pop_up(GameObject str)
+        public static void pop_up(GameObject obj)
         {
-            iTween.ScaleTo(str, iTween.Hash("x", 0.8f, "y", 0.8f, "easetype", iTween.EaseType.linear, "time", 0.5f, "looptype", iTween.LoopType.pingPong));
+            iTween.ScaleTo(obj, iTween.Hash("x", 0.8f, "y", 0.8f, "easetype", iTween.EaseType.linear, "time", 0.5f, "looptype", iTween.LoopType.pingPong));
         }
 
         /// <summary>
@@ -358,9 +358,9 @@ namespace ralsanix
         {
             iTween.ScaleTo(GameObject.Find(str), iTween.Hash("x", 1f, "y", 1f, "easetype", iTween.EaseType.linear, "time", 0.1f));
         }
-        public static void pop_Stop(GameObject str)
+        public static void pop_Stop(GameObject obj)
         {
-            iTween.ScaleTo(str, iTween.Hash("x", 1f, "y", 1f, "easetype", iTween.EaseType.linear, "time", 0.1f));
+            iTween.ScaleTo(obj, iTween.Hash("x", 1f, "y", 1f, "easetype", iTween.EaseType.linear, "time", 0.1f));
         }
 
         /// <summary>
